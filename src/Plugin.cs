@@ -17,6 +17,12 @@ public sealed class Plugin : StratumPlugin {
     public override void OnSetup(IStageContext<Empty> ctx) {
     }
 
+    public override IEnumerator OnRuntime(IStageContext<IEnumerator> ctx) {
+        RegisterItemData(new AssetPipeline<IEnumerator>(ctx));
+        RegisterLateItems(new AssetPipeline<IEnumerator>(ctx));
+        yield break;
+    }
+
     internal void RegisterItemData(AssetPipeline<IEnumerator> pipeline) {
         pipeline.AddAsset(
             "h3vr.otherloader",
